@@ -1,0 +1,7 @@
+namespace NordeNex.Data.VO.Notice
+{
+    public class GetNoticeVO : ABaseVO
+    {
+        public int notice_id { get; set; }
+    }
+}

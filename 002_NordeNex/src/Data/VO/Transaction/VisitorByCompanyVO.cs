@@ -1,0 +1,7 @@
+namespace NordeNex.Data.VO.Transaction
+{
+    public class VisitorByCompanyVO : ABaseVO
+    {
+           
+    }
+}

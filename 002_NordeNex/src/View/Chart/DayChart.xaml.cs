@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace NordeNex.View.Chart
+{
+    /// <summary>
+    /// DayChart.xaml에 대한 상호 작용 논리
+    /// </summary>
+    public partial class DayChart : UserControl
+    {
+        public DayChart()
+        {
+            InitializeComponent();
+        }
+    }
+}
