@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using ToastLib.Data.DTO.GetModifyTemplateDTO.TemplateModificationsResponseDTO.TemplateDTO;
+using static ToastLib.Data.DTO.GetModifyTemplateDTO.TemplateModificationsResponseDTO.TemplateDTO;
 
 namespace NordeNex.Data.DTO.Toast
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using ToastLib.Data.DTO.GetModifyTemplateDTO.TemplateModificationsResponseDTO.TemplateDTO;
+using static ToastLib.Data.DTO.GetModifyTemplateDTO.TemplateModificationsResponseDTO.TemplateDTO;
 
 namespace NordeNex.Data.DTO.Toast
 {
