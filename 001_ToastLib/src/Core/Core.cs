@@ -12,14 +12,20 @@ namespace ToastLib.Core
     public class Core
     {
         /// <summary>
-        /// Built from APP_KEY during static initialisation; the Alimtalk send and Friendtalk paths
-        /// are assembled from DOMAIN instead.
+        /// The API's address: appSettings key TOAST_DOMAIN of the running program's .config, else
+        /// the service's own address. Declared before PREFIX, which static initialisation builds
+        /// from it.
         /// </summary>
-        private static string PREFIX = "https://api-alimtalk.cloud.toast.com" + "/alimtalk/v1.5" + "/appkeys/" + APP_KEY;
+        private static readonly string DOMAIN = System.Configuration.ConfigurationManager.AppSettings["TOAST_DOMAIN"] ?? "https://api-alimtalk.cloud.toast.com";
+
+        /// <summary>
+        /// Built from DOMAIN and APP_KEY during static initialisation; the Alimtalk send and
+        /// Friendtalk paths are assembled from DOMAIN directly.
+        /// </summary>
+        private static string PREFIX = DOMAIN + "/alimtalk/v1.5" + "/appkeys/" + APP_KEY;
         public const string APP_KEY = "YOUR_APP_KEY";
         public const string X_SECRET_KEY = "YOUR_SECRET_KEY";
 
-        private const string DOMAIN = "https://api-alimtalk.cloud.toast.com";
         private const int TOAST_TIMEOUT = 30000;
 
         /// <summary>

@@ -17,9 +17,9 @@ namespace NordeNex.Defines
         public const int SERVICE_PORT = 8080;
 
         /// <summary>
-        /// 서버의 URL
+        /// 서버의 URL (실행 프로그램 .config의 appSettings "BASE_URL", 없으면 기본 주소)
         /// </summary>
-        public static readonly string BASE_URL = string.Format( "http://{0}:{1}/std_web", SERVICE_HOST, SERVICE_PORT );
+        public static readonly string BASE_URL = System.Configuration.ConfigurationManager.AppSettings["BASE_URL"] ?? string.Format( "http://{0}:{1}/std_web", SERVICE_HOST, SERVICE_PORT );
 
         /// <summary>
         /// 익명 다운로드 경로

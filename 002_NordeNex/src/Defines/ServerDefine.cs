@@ -4,7 +4,10 @@ namespace NordeNex.Defines
 {
     public class ServerDefine
     {
-        public const string SERVER_PREFIX = "http://203.0.113.10:4991/yyad/";
+        /// <summary>
+        /// 관리 서버의 주소 (실행 프로그램 .config의 appSettings "SERVER_PREFIX", 없으면 기본 주소)
+        /// </summary>
+        public static readonly string SERVER_PREFIX = System.Configuration.ConfigurationManager.AppSettings["SERVER_PREFIX"] ?? "http://203.0.113.10:4991/yyad/";
 
         public const string ACCESS_YYAD_USER = "ACCESS_YYAD_USER";
         public const string ACCESS_YYAD_TOKEN = "ACCESS_YYAD_TOKEN";
