@@ -1,6 +1,6 @@
 // Stand-in of NHN Cloud's KakaoTalk business messaging API (Alimtalk and Friendtalk, v1.5), written
-// from ToastLib's Core calls. Channels, templates and sent messages are kept in memory; the token a
-// channel's owner would receive on the phone, and every message sent, are printed on the console.
+// from ToastLib's Core calls. Channels and templates are kept in memory; the token a channel's owner
+// would receive on the phone, and every message sent, are printed on the console.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -15,7 +15,6 @@ namespace StandInServer
         private readonly JArray m_Categories, m_Channels, m_Templates;
         private readonly Dictionary<string, int> m_Tokens = new Dictionary<string, int>();
         private readonly Dictionary<string, List<JObject>> m_Versions = new Dictionary<string, List<JObject>>();
-        private readonly JArray m_Sent = new JArray();
         private readonly Random m_Random = new Random();
 
         public Toast(JObject seed)
@@ -164,7 +163,7 @@ namespace StandInServer
         }
 
         /// <summary>
-        /// Keeps and prints each recipient's message, and answers a result for each; with a
+        /// Prints each recipient's message, and answers a result for each; with a
         /// template, a message left with a #{...} unfilled fails instead.
         /// </summary>
         private JObject Send(JObject body, Func<JObject, JObject> render, bool fromTemplate = false)
@@ -178,7 +177,6 @@ namespace StandInServer
                 bool sent = !fromTemplate || !Regex.IsMatch(message.ToString(), "#\\{[^}]*\\}");
                 if (sent)
                 {
-                    m_Sent.Add(message);
                     Console.WriteLine("[stand-in] message from {0} to {1}:\n{2}", body["plusFriendId"], recipient["recipientNo"], message["content"]);
                     foreach (JToken button in (JArray)message["buttons"] ?? new JArray())
                         Console.WriteLine("  [{0}] {1}", button["name"], button["linkMo"]);
