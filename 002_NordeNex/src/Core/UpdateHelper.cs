@@ -33,7 +33,7 @@ namespace NordeNex.Core
                 }
                 else
                 {
-                    if ((assemblyVersion.Major <= LatestVersion.major) && (assemblyVersion.Minor <= LatestVersion.minor) && assemblyVersion.Build < LatestVersion.build)
+                    if (new Version(LatestVersion.major, LatestVersion.minor, LatestVersion.build) > assemblyVersion)
                     {
                         DownloadView = new System.Windows.Window()
                         {
@@ -88,6 +88,11 @@ namespace NordeNex.Core
             {
                 DownloadView.Close();
                 DownloadView = null;
+            }
+            //다운로드가 실패하거나 취소되었으면 설치하지 않습니다.
+            if (e.Error != null || e.Cancelled)
+            {
+                return;
             }
             string filePath = string.Format(@"c:\ZENRENIX\{0}.{1}.{2}.zip", LatestVersion.major, LatestVersion.minor, LatestVersion.build);
             string targetPath = string.Format(@"c:\ZENRENIX\{0}.{1}.{2}", LatestVersion.major, LatestVersion.minor, LatestVersion.build);
