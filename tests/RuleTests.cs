@@ -1,5 +1,6 @@
 using NordeNex.Core;
 using NordeNex.Data.DTO;
+using NordeNex.Data.DTO.Toast;
 using NordeNex.Data.VM;
 using Xunit;
 
@@ -28,6 +29,19 @@ namespace NordeNex.Tests
             Assert.Equal("store1", loaded.SavedId);
             Assert.Equal("abc", loaded.SavedHashedSecret);
             Assert.False(loaded.IsLeftMode);
+        }
+
+        [Fact]
+        public void ToastTemplateReadBackKeepsOnlyItsStoredButtons()
+        {
+            var template = new ToastTemplateDTO { template_code = "POINT_SAVE" };
+            template.buttons[0].name = "채널 추가";
+            XmlHelper.Save(template);
+
+            var loaded = XmlHelper.Load<ToastTemplateDTO>();
+
+            Assert.Equal(3, loaded.buttons.Count);
+            Assert.Equal("채널 추가", loaded.buttons[0].name);
         }
 
         [Fact]

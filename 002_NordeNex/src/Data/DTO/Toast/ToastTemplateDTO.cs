@@ -93,7 +93,14 @@ namespace NordeNex.Data.DTO.Toast
         /// <summary>
         ///   - 버튼 리스트
         /// </summary>
+        [XmlIgnore]
         public List<ButtonDTO> buttons { get; set; }
+
+        /// <summary>
+        /// XML에서 buttons를 배열로 읽고 씁니다. 읽을 때 생성자가 채운 세 칸에 덧붙지 않고 목록을 바꿉니다.
+        /// </summary>
+        [XmlArray("buttons"), Newtonsoft.Json.JsonIgnore]
+        public ButtonDTO[] XmlButtons { get { return buttons?.ToArray(); } set { buttons = new List<ButtonDTO>(value); } }
 
         /// <summary>
         /// Ui에서 처리하기 위해 추가함. serial 안됨.
