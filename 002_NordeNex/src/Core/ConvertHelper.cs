@@ -27,7 +27,7 @@ namespace NordeNex.Core
                     {
                         hpNum = txt + "-";
                     }
-                    else if (txt.Length > 3 && txt.Length < 6)
+                    else if (txt.Length > 3 && txt.Length < 7)
                     {
                         num = txt.Substring(0, 3);
                         num2 = txt.Substring(3, txt.Length - 3);

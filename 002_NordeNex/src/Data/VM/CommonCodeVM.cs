@@ -94,7 +94,7 @@ namespace NordeNex.Data.VM
                 // Writing true stores "N" and writing false stores "Y", so the stored flag stays
                 // the opposite of this property.
                 Dto.use_yn = value ? "N" : "Y";
-                RaisePropertyChanged("use_yn");
+                RaisePropertyChanged("IsUnavailable");
             }
         }
         public DateTime create_dt

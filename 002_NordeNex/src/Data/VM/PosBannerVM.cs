@@ -49,7 +49,7 @@ namespace NordeNex.Data.VM
                 // The setter writes only 1 or 2, so other type IDs never come back from this
                 // property.
                 Dto.banner_type_d = (uint)(value ? 1 : 2);
-                RaisePropertyChanged("banner_type_d");
+                RaisePropertyChanged("IsVideoBanner");
             }
         }
         public string banner_url
