@@ -14,15 +14,13 @@ namespace NordeNex.Net
             string body = JsonConvert.SerializeObject( vo, ServerDefine.JSON_SETTINGS );
 
             Dictionary<string, string> headers = new Dictionary<string, string>();
-            headers.Add( "ACCESS_YYAD_USER", vo.AuthUser );
-            headers.Add( "ACCESS_YYAD_TOKEN", vo.AuthToken );
-            headers.Add( "ACCESS_YYAD_ACTION", action.GetStringValue() );
-            headers.Add( "ACCESS_YYAD_METHOD", method.GetStringValue() );
-            headers.Add( "Access-Control-Allow-Origin", "*" );
+            headers.Add( ServerDefine.ACCESS_YYAD_USER, vo.AuthUser );
+            headers.Add( ServerDefine.ACCESS_YYAD_TOKEN, vo.AuthToken );
+            headers.Add( ServerDefine.ACCESS_YYAD_ACTION, action.GetStringValue() );
+            headers.Add( ServerDefine.ACCESS_YYAD_METHOD, method.GetStringValue() );
+            headers.Add( ServerDefine.Access_Control_Allow_Origin, "*" );
 
-            var t = JsonHelper.Request<DataResponse<T>>( ServerDefine.SERVER_PREFIX, body, headers, "POST", 5000 );
-
-            return t;
+            return JsonHelper.Request<DataResponse<T>>( ServerDefine.SERVER_PREFIX, body, headers, "POST", 5000 );
         }
     }
 }
