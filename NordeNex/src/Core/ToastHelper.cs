@@ -67,29 +67,29 @@ namespace NordeNex.Core
                         {
                             switch (item)
                             {
-                                case "상호":
+                                case DynamicTags.CompanyName:
                                     //Dictiontary에 내용 추가
-                                    dynamicTags.Add("상호", companyName);
+                                    dynamicTags.Add(DynamicTags.CompanyName, companyName);
                                     break;
-                                case "당일포인트":
+                                case DynamicTags.Point:
                                     //Dictiontary에 내용 추가
-                                    dynamicTags.Add("당일포인트", string.Format("{0}", savingMileage));
+                                    dynamicTags.Add(DynamicTags.Point, string.Format("{0}", savingMileage));
                                     break;
-                                case "사용포인트":
+                                case DynamicTags.UsingPoint:
                                     //Dictiontary에 내용 추가
-                                    dynamicTags.Add("사용포인트", string.Format("{0}", usingMileage));
+                                    dynamicTags.Add(DynamicTags.UsingPoint, string.Format("{0}", usingMileage));
                                     break;
-                                case "누적포인트":
+                                case DynamicTags.SumPoint:
                                     //Dictiontary에 내용 추가
-                                    dynamicTags.Add("누적포인트", string.Format("{0}", sumMileage));
+                                    dynamicTags.Add(DynamicTags.SumPoint, string.Format("{0}", sumMileage));
                                     break;
-                                case "적립률":
+                                case DynamicTags.PointRatio:
                                     //Dictiontary에 내용 추가
-                                    dynamicTags.Add("적립률", "5%");
+                                    dynamicTags.Add(DynamicTags.PointRatio, "5%");
                                     break;
-                                case "기준포인트":
+                                case DynamicTags.LimitPoint:
                                     //Dictiontary에 내용 추가
-                                    dynamicTags.Add("기준포인트", string.Format("{0}", limitMileage));
+                                    dynamicTags.Add(DynamicTags.LimitPoint, string.Format("{0}", limitMileage));
                                     break;
                                 default:
                                     break;
@@ -99,29 +99,29 @@ namespace NordeNex.Core
                         {
                             switch (item)
                             {
-                                case "상호":
+                                case DynamicTags.CompanyName:
                                     //Dictiontary에 내용 추가
-                                    dynamicTags.Add("상호", companyName);
+                                    dynamicTags.Add(DynamicTags.CompanyName, companyName);
                                     break;
-                                case "당일스탬프":
+                                case DynamicTags.Stamp:
                                     //Dictiontary에 내용 추가
-                                    dynamicTags.Add("당일스탬프", string.Format("{0}", savingMileage));
+                                    dynamicTags.Add(DynamicTags.Stamp, string.Format("{0}", savingMileage));
                                     break;
-                                case "사용스탬프":
+                                case DynamicTags.UsingStamp:
                                     //Dictiontary에 내용 추가
-                                    dynamicTags.Add("사용스탬프", string.Format("{0}", usingMileage));
+                                    dynamicTags.Add(DynamicTags.UsingStamp, string.Format("{0}", usingMileage));
                                     break;
-                                case "누적스탬프":
+                                case DynamicTags.SumStamp:
                                     //Dictiontary에 내용 추가
-                                    dynamicTags.Add("누적스탬프", string.Format("{0}", sumMileage));
+                                    dynamicTags.Add(DynamicTags.SumStamp, string.Format("{0}", sumMileage));
                                     break;
-                                case "적립률":
+                                case DynamicTags.StampRatio:
                                     //Dictiontary에 내용 추가
-                                    dynamicTags.Add("적립률", string.Format("1"));
+                                    dynamicTags.Add(DynamicTags.StampRatio, "1");
                                     break;
-                                case "기준스탬프":
+                                case DynamicTags.LimitStamp:
                                     //Dictiontary에 내용 추가
-                                    dynamicTags.Add("기준스탬프", string.Format("{0}", limitMileage));
+                                    dynamicTags.Add(DynamicTags.LimitStamp, string.Format("{0}", limitMileage));
                                     break;
                                 default:
                                     break;
@@ -132,8 +132,8 @@ namespace NordeNex.Core
                 //버튼 자동 치환
                 if (template.buttons.Count > 0)
                 {
-                    dynamicTags.Add("URL1", string.Format("{0}?hpno={1}", SERVER_URL, customerId));
-                    dynamicTags.Add("URL2", "zenrenix.example");
+                    dynamicTags.Add(DynamicTags.URL1, string.Format("{0}?hpno={1}", SERVER_URL, customerId));
+                    dynamicTags.Add(DynamicTags.URL2, "zenrenix.example");
                 }
                 //수신번호 문자열 치환 및 필터링하여 단말기로 바로 전달
                 return ToastLib.Core.Core.SendAlimtalk(new List<String>(new String[] { hpNo.Replace("-", "") }), plusFriendId, templateCode, dynamicTags);
