@@ -99,9 +99,9 @@ namespace NordeNex.Core
             System.IO.Directory.CreateDirectory(targetPath);
             using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(filePath))
             {
-                foreach (Ionic.Zip.ZipEntry e_ in zip)
+                foreach (Ionic.Zip.ZipEntry entry in zip)
                 {
-                    e_.Extract(targetPath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                    entry.Extract(targetPath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
                 }
             }
             //다운로드된 파일을 삭제합니다.
